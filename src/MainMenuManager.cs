@@ -541,22 +541,50 @@ public class MainMenuManager : MonoBehaviour
 
 	public void _CashBundle()
 	{
-		
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		{
+			using (AndroidJavaObject activity = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			{
+
+				activity.Call("CashBundle");
+			}
+		}
 	}
 
 	public void _GoldBundle()
 	{
-		
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		{
+			using (AndroidJavaObject activity = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			{
+
+				activity.Call("GoldBundle");
+			}
+		}
 	}
 
 	public void _EnergyBundle()
 	{
-		
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		{
+			using (AndroidJavaObject activity = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			{
+
+				activity.Call("EnergyBundle");
+			}
+		}
 	}
 
 	public void _MegaBundle()
 	{
-		
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		{
+			using (AndroidJavaObject activity = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			{
+
+				activity.Call("MegaBundle");
+			}
+		}
 	}
 
 }

@@ -30,6 +30,7 @@ public class PlayerProfile : MonoBehaviour
 
         gunsBought.text = PlayerPrefs.GetInt("GUNSBOUGHT").ToString();
 
+        itemsBought.text = PlayerPrefs.GetInt("ITEMSBOUGHT").ToString();
     }
 
     /// <summary>

@@ -216,10 +216,11 @@ public class MenuTests
         PlayerPrefs.SetInt("PLAYERDEATH", 2);
         PlayerPrefs.SetInt("TOTALHEADSHOTS", 3);
         PlayerPrefs.SetInt("GUNSBOUGHT", 1);
+        PlayerPrefs.SetInt("ITEMSBOUGHT", 4);
         Load("MainMenu");
         Do("MainMenuManager _SetPlayerName Alice");
         Do("MainMenuManager _ProfileButton");
-        Assert.Equal(new[] { "7", "2", "3", "1" }, new[] { "Kills", "PlayerDeath", "HeadShots", "GunsBought" }.Select(t => Get<Text>(t).text));
+        Assert.Equal(new[] { "7", "2", "3", "1", "4" }, new[] { "Kills", "PlayerDeath", "HeadShots", "GunsBought", "ItemsBought" }.Select(t => Get<Text>(t).text));
         Assert.Equal("Alice", Get<InputField>("Name").text);
         Do("ProfilePanel _SetPlayerName Bob");
         Do("MainMenuManager _BackToMainMenu");

@@ -9,10 +9,10 @@ public class Preloader : MonoBehaviour
         // Setting this to -1 (SleepTimeout.NeverSleep) keeps the screen awake for the rest of the
         // session.
         Screen.sleepTimeout = -1;
-        StartCoroutine(LoadManiMenu());
+        StartCoroutine(LoadMainMenu());
     }
 
-    private IEnumerator LoadManiMenu()
+    private IEnumerator LoadMainMenu()
     {
         // Holds the preloader on screen for one second before the main menu loads.
         yield return new WaitForSeconds(1f);

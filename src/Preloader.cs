@@ -6,9 +6,8 @@ public class Preloader : MonoBehaviour
 {
     void Start()
     {
-        // Setting this to -1 (SleepTimeout.NeverSleep) keeps the screen awake for the rest of the
-        // session.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen awake for the rest of the session.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         StartCoroutine(LoadMainMenu());
     }
 

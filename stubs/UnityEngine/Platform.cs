@@ -58,4 +58,9 @@ namespace UnityEngine
     {
         public static int sleepTimeout { get; set; }
     }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
 }
